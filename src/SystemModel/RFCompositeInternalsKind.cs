@@ -1,0 +1,90 @@
+using NationalInstruments.SourceModel;
+using NationalInstruments.SystemModel;
+
+namespace NationalInstruments.RF.SystemDesign.SystemModel
+{
+    /// <summary>
+    /// Defines the kind for a RFDeviceModule
+    /// </summary>
+    [ExportKind(typeof(RFDeviceModuleKind))]
+    public class RFDeviceModuleKind : DeviceKind
+    {
+        /// <summary>
+        /// The kind's name
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFDeviceModule", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+    }
+
+    /// <summary>
+    /// <para>This is a composite internals kind that should be used when the
+    /// plugin writer is defining a composite module's internals kind</para>
+    /// </summary>
+    [ExportKind(typeof(RFPxiModuleCompositeInternalsKind))]
+    public class RFPxiModuleCompositeInternalsKind : RFInternalsKind
+    {
+        /// <summary>
+        /// The kind's name. 
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFPxiModuleCompositeInternals", "http://www.ni.com/NIRF.SystemDesigner/SystemModel"); 
+    }
+
+    /// <summary>
+    /// Defines the kind for a RFSignalGeneratorCompositeOneChildPxiModuleAtomic
+    /// </summary>
+    [ExportKind(typeof(RFSignalGeneratorCompositeOneChildPxiModuleAtomicKind))]
+    public class RFSignalGeneratorCompositeOneChildPxiModuleAtomicKind : RFSignalGeneratorPxiModuleAtomicKind
+    {
+        /// <summary>
+        /// The kind's name
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFSignalGeneratorCompositeOneChildPxiModuleAtomic", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+    }
+
+    /// <summary>
+    /// Defines the kind for a RFSignalGeneratorCompositeTwoChildPxiModuleDAQmx
+    /// </summary>
+    [ExportKind(typeof(RFSignalGeneratorCompositeTwoChildPxiModuleDAQmxKind))]
+    public class RFSignalGeneratorCompositeTwoChildPxiModuleDAQmxKind : RFSignalGeneratorPxiModuleDAQmxKind
+    {
+        /// <summary>
+        /// The kind's name
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFSignalGeneratorCompositeTwoChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+    }
+
+    /// <summary>
+    /// Defines the kind for a RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmxKind
+    /// </summary>
+    [ExportKind(typeof(RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmxKind))]
+    public class RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmxKind : RFSignalAnalyzerPxiModuleDAQmxKind
+    {
+        /// <summary>
+        /// The kind's name
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+    }
+
+    /// <summary>
+    /// Defines the kind for a RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmxKind
+    /// </summary>
+    [ExportKind(typeof(RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmxKind))]
+    public class RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmxKind : RFSignalAnalyzerPxiModuleDAQmxKind
+    {
+        /// <summary>
+        /// The kind's name
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+    }
+
+    /// <summary>
+    /// Defines the kind for a RFSignalAnalyzerCompositeFourChildPxiModuleDAQmxKind
+    /// </summary>
+    [ExportKind(typeof(RFSignalAnalyzerCompositeFourChildPxiModuleDAQmxKind))]
+    public class RFSignalAnalyzerCompositeFourChildPxiModuleDAQmxKind : RFSignalAnalyzerPxiModuleDAQmxKind
+    {
+        /// <summary>
+        /// The kind's name
+        /// </summary>
+        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeFourChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+    }
+}
