@@ -1,5 +1,4 @@
 using NationalInstruments.RF.SystemDesign.SystemModel;
-using NationalInstruments.RF.SystemDesign.UserInterface;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.SourceModel;

@@ -1,6 +1,5 @@
 using NationalInstruments.MetaDiagram.SourceModel;
 using NationalInstruments.RF.SystemDesign.SystemModel;
-using NationalInstruments.RF.SystemDesign.UserInterface;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.SourceModel;

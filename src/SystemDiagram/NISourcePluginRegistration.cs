@@ -1,8 +1,5 @@
 using System.ComponentModel.Composition;
 using NationalInstruments.SourceModel;
-using NationalInstruments.PlatformFramework;
-using NationalInstruments.ApplicationFramework.Presentation;
-using NationalInstruments.RF.SystemDesign.Configuration;
 using NationalInstruments.RF.SystemDesign.SystemModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.MetaDiagram.SourceModel;

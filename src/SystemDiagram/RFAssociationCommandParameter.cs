@@ -60,7 +60,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         /// <value>The localized association.</value>
         public string LocalizedAssociation
         {
-            get { return RFSystemManagementUtilities.LocalizeNonDeviceChoice(Association, LocalizeNoneAsNotSpecified); }
+            get { return RFUtilities.LocalizeNonDeviceChoice(Association, LocalizeNoneAsNotSpecified); }
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 
 		private FilteredTreeViewDataItem<string> ConstructDataItemAndCheckSelected(string choice, string chassis)
 		{
-			var item = new FilteredTreeViewDataItem<string>(choice.LocalizeNonDeviceChoice(_localizeNoneAsNotSpecified), chassis, choice, true);
+			var item = new FilteredTreeViewDataItem<string>(RFUtilities.LocalizeNonDeviceChoice(choice, _localizeNoneAsNotSpecified), chassis, choice, true);
 			// If the same choice appears more than once, the last matching item becomes the
 			// selection.
 			if (_selectedAssociation == choice)

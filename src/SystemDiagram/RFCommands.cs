@@ -9,7 +9,6 @@ using NationalInstruments.Core;
 using NationalInstruments.Core.ResourceManagement;
 using NationalInstruments.MetaDiagram.Design;
 using NationalInstruments.Design;
-using NationalInstruments.Shell.Commands;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemDiagram.Design;

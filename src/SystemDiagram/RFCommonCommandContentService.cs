@@ -4,30 +4,20 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 using NationalInstruments.Controls.Shell;
 using NationalInstruments.Core;
-using NationalInstruments.DeviceResources;
-using NationalInstruments.Hardware.Discovery;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
-using NationalInstruments.Design.Validation;
 using NationalInstruments.Shell;
 using NationalInstruments.MetaDiagram.Design;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemDiagram.SourceModel;
 using NationalInstruments.RF.SystemDesign.Resources;
 using NationalInstruments.RF.SystemDesign.SystemModel;
-using NationalInstruments.SystemDesign;
 using NationalInstruments.Design;
-using NationalInstruments.SoftFrontPanel.Design;
 using NationalInstruments.RF.SystemDesign.SystemManagement;
-using NationalInstruments.SystemDiagram.Design.Validation;
 using NationalInstruments.Composition;
 using NationalInstruments.RF.SystemDesign;
-using NationalInstruments.MetaDiagram.SourceUpdate.Design;
-using NationalInstruments.MetaDiagram.Design.Validation;
-using NationalInstruments.SystemDiagram.SourceModel.Persistence;
-using SourceAttributes = NationalInstruments.SystemDiagram.SourceModel.Persistence.SourceAttributes;
 
 namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 {

@@ -14,10 +14,8 @@ using Microsoft.Win32;
 using System.IO;
 using System.Globalization;
 using NationalInstruments.Controls.Shell;
-using NationalInstruments.SoftFrontPanel.Design;
 using NationalInstruments.RF.SystemDesign.Resources;
 using NationalInstruments.SystemDiagram.SourceModel;
-using NationalInstruments.UsageDataLogging;
 using NationalInstruments.RF.SystemDesign.SystemModel;
 using NationalInstruments.SystemModel;
 

@@ -4,30 +4,20 @@ using System;
 using Microsoft.Win32;
 using NationalInstruments.Controls.Shell;
 using NationalInstruments.Core;
-using NationalInstruments.DeviceResources;
-using NationalInstruments.Hardware.Discovery;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
-using NationalInstruments.Design.Validation;
-using NationalInstruments.CLADDP.Design.Validation;
 using NationalInstruments.Design;
 using NationalInstruments.MetaDiagram.Design;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemDiagram.SourceModel;
-using SourceAttributes = NationalInstruments.SystemDiagram.SourceModel.Persistence.SourceAttributes;
-using NationalInstruments.SystemDesign;
 using NationalInstruments.RF.SystemDesign.Resources;
 using NationalInstruments.RF.SystemDesign.SystemModel;
 using NationalInstruments.Shell;
-using NationalInstruments.SoftFrontPanel.Design;
-using NationalInstruments.MetaDiagram.SourceUpdate.Design;
 using TypeConverterAttribute = System.ComponentModel.TypeConverterAttribute;
 using StringConverter = System.ComponentModel.StringConverter;
 using NationalInstruments.Composition;
-using NationalInstruments.RF.SystemDesign.SystemDiagram.Converters;
-using NationalInstruments.SystemDiagram.SourceModel.Persistence;
 
 namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 {

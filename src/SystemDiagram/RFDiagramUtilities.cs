@@ -1,4 +1,3 @@
-using NationalInstruments.RF.SystemDesign.SystemDiagram.Properties;
 using NationalInstruments.RF.SystemDesign.SystemManagement;
 using NationalInstruments.RF.SystemDesign.SystemModel;
 using NationalInstruments.SourceModel;

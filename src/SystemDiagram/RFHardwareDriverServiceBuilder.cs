@@ -87,7 +87,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             // Only RFPxiModuleVstKind gets the composite checker and composite pane content. The
             // 5842 and 564x kinds registered above get packages only, unless their kinds derive
             // from it.
-            var compositeConfigurationStateChecker = new CompositeConfigurationStateChecker();
+            var compositeConfigurationStateChecker = new CompositeConfigurationStateWarningChecker(RFCompilerErrorMessages.CompositeConfigurationErrorMessage);
             helper.RegisterService<ErrorDetector, RFPxiModuleVstKind>(compositeConfigurationStateChecker);
             helper.RegisterService<CommandContentService, RFPxiModuleVstKind>(new RFCompositeCommandContentService());
             // One instance serves both module and USB kinds; it keeps no state, so sharing it is

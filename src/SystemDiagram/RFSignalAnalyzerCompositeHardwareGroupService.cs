@@ -34,28 +34,28 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
                 // associated device, so every digitizer shows the same icon.
                 var digitizerIconPath = IconPathProvider
                     .GetIconPath(content, "NIPXI5122", "http://www.ni.com/Scope.SystemDesign.plugin/SystemModel");
-                var digitizerResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedDigitizer));
+                var digitizerResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedDigitizer));
                 hardwareGroup.AddContent(digitizerResourceName, digitizerIconPath);
             }
             if(facets.HasFlag(CompositeFacets.LocalOscillator))
             {
                 var loIconPath = IconPathProvider
                     .GetIconPath(content, "NIPXI5650", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
-                var loResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedLO));
+                var loResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedLO));
                 hardwareGroup.AddContent(loResourceName, loIconPath);
             }
             if (facets.HasFlag(CompositeFacets.RFConditioner))
             {
                 var rfconditionerIconPath = IconPathProvider
                     .GetIconPath(content, "NIPXIe5693", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
-                var rfconditionerResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFConditioner));
+                var rfconditionerResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFConditioner));
                 hardwareGroup.AddContent(rfconditionerResourceName, rfconditionerIconPath);
             }
             if (facets.HasFlag(CompositeFacets.IntermediateFrequencyConditioner))
             {
                 var ifconditionerIconPath = IconPathProvider
                     .GetIconPath(content, "NIPXIe5694", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
-                var ifconditionerResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedIFConditioner));
+                var ifconditionerResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedIFConditioner));
                 hardwareGroup.AddContent(ifconditionerResourceName, ifconditionerIconPath);
             }            
             return hardwareGroup;

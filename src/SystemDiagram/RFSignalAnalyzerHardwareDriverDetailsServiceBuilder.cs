@@ -56,7 +56,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             helper.RegisterService<RequiredSoftwareService, RFSignalAnalyzerPxiModuleDAQmxNoSFPKind>(pxiModuleDAQmxWithNoSfpDriverDependencies);
 
             // Registered only for the DAQmx module kind.
-            var errorDetector = new CompositeConfigurationStateChecker();
+            var errorDetector = new CompositeConfigurationStateWarningChecker(RFCompilerErrorMessages.CompositeConfigurationErrorMessage);
             helper.RegisterService<ErrorDetector, RFSignalAnalyzerPxiModuleDAQmxKind>(errorDetector);
         }
     }

@@ -2,7 +2,6 @@ using NationalInstruments.Core;
 using NationalInstruments.Design;
 using NationalInstruments.MetaDiagram.Design;
 using NationalInstruments.RF.SystemDesign.SystemModel;
-using NationalInstruments.SoftFrontPanel.Design;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemManagement;
 

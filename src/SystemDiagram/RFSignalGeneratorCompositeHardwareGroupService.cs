@@ -27,14 +27,14 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             {
                 var awgIconPath = IconPathProvider
                     .GetIconPath(content, "NIPXIe5450", "http://www.ni.com/Fgen.SystemDesign.plugin/SystemModel");
-                var awgResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedAWG));
+                var awgResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedAWG));
                 hardwareGroup.AddContent(awgResourceName, awgIconPath);
             }
             if(facets.HasFlag(CompositeFacets.LocalOscillator))
             {
                 var loIconPath = IconPathProvider
                     .GetIconPath(content, "NIPXI5650", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
-                var loResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedLO));
+                var loResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedLO));
                 hardwareGroup.AddContent(loResourceName, loIconPath);
             }
             if (facets.HasFlag(CompositeFacets.AmplitudeExtender))
@@ -45,7 +45,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
                     .GetIconPath(content, "NIPXIe5696", "http://www.ni.com/ni.RF.SystemDesign/SystemModel");
                 // Unlike the other entries, this passes false as the second argument to
                 // LocalizeNonDeviceChoice.
-                var aeResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedAE), false);
+                var aeResourceName = RFUtilities.LocalizeNonDeviceChoice(modelOfContent.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedAE), false);
                 hardwareGroup.AddContent(aeResourceName, aeIconPath);
             }
             return hardwareGroup;

@@ -51,7 +51,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             helper.RegisterService<CommandContentService, RFSignalGeneratorCompositePxiModuleAtomicKind>(compositeCommandContentService);
             helper.RegisterService<CommandContentService, RFSignalGeneratorPxiModuleDAQmxKind>(compositeCommandContentService);
             // One checker instance reports configuration errors for both composite kinds.
-            var compositeConfigurationStateChecker = new CompositeConfigurationStateChecker();
+            var compositeConfigurationStateChecker = new CompositeConfigurationStateWarningChecker(RFCompilerErrorMessages.CompositeConfigurationErrorMessage);
             helper.RegisterService<ErrorDetector, RFSignalGeneratorCompositePxiModuleAtomicKind>(compositeConfigurationStateChecker);
             helper.RegisterService<ErrorDetector, RFSignalGeneratorCompositePxiModuleDAQmxKind>(compositeConfigurationStateChecker);
         }

@@ -23,8 +23,8 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             //Icon path
             var renderingIconAndPath = RFDiagramUtilities.GetIconPath(content);
             //Set manually because it is assumed we have an RF In/Out LO if this plugin is implemented
-            var inLOResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice((model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFInLO)));
-            var outLOResourceName = RFSystemManagementUtilities.LocalizeNonDeviceChoice((model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFOutLO)));
+            var inLOResourceName = RFUtilities.LocalizeNonDeviceChoice((model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFInLO)));
+            var outLOResourceName = RFUtilities.LocalizeNonDeviceChoice((model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFOutLO)));
 
             // Both LO entries share the transceiver's own icon rather than a separate LO icon.
             hardwareGroup.AddContent(inLOResourceName, renderingIconAndPath);

@@ -22,8 +22,8 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             var iconPath = RFUtilities.GetIconPath(content);
 
             // Input is added before output, so the group always lists them in that order.
-            var rfIn = RFUtilities.LocalizeNonDeviceChoice(internalsModel.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFInLO), localize: true);
-            var rfOut = RFUtilities.LocalizeNonDeviceChoice(internalsModel.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFOutLO), localize: true);
+            var rfIn = RFUtilities.LocalizeNonDeviceChoice(internalsModel.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFInLO), mapNoneToNotSpecified: true);
+            var rfOut = RFUtilities.LocalizeNonDeviceChoice(internalsModel.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFOutLO), mapNoneToNotSpecified: true);
 
             // Both entries share the module's icon, taken from the original content rather than
             // the discovered match.

@@ -1,5 +1,4 @@
 using NationalInstruments.DynamicProperties;
-using NationalInstruments.Pxi.Design.Plugin;
 using NationalInstruments.Pxi.SystemModel;
 using NationalInstruments.RF.SystemDesign.Resources;
 using NationalInstruments.SoftFrontPanel.SystemModel;

@@ -1,18 +1,7 @@
 using System;
 using NationalInstruments.SystemModel;
-using NationalInstruments.SystemModel.Symbols;
-using NationalInstruments.Common.PxiModel.Conventions;
-using NationalInstruments.Common.PackageIntegration;
-using NationalInstruments.Common;
 using System.ComponentModel.Composition;
-using NationalInstruments.Pxi.Design;
-using NationalInstruments.SystemManagement.Symbols;
-using NationalInstruments.Common.SystemModel.Symbols;
-using NationalInstruments.SystemModel.Deprecation;
 using NationalInstruments.SourceModel;
-using static NationalInstruments.SourceModel.StaticSystemModelContentExtensions;
-using NationalInstruments.ProjectExplorer.SourceModel;
-using NationalInstruments.RuntimeManagement.Symbols;
 using NationalInstruments.RF.SystemDesign.SystemModel;
 
 namespace NationalInstruments.RF.SystemDesign.SystemModel

@@ -22,7 +22,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <param name="kindName"> The kind name.</param>
         /// <param name="hardwareName"> The hardware name.</param>
         /// <returns>The process representing the root of the model.</returns>
-        public static IProcess BuildPxieModule(ICatalogItemBuilder builder, XName catalogName, KindName kindName, string hardwareName)
+        public static IProcess BuildPxieModule(this ICatalogItemBuilder builder, XName catalogName, KindName kindName, string hardwareName)
         {
             // The catalog entry's local name is passed to the builder as the module's name, so
             // renaming a catalog entry also changes the name the built module carries.
@@ -42,7 +42,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <param name="builder">The builder.</param>
         /// <param name="catalogName"> The catalog name.</param>
         /// <returns>The process representing the root of the model.</returns>
-        public static IProcess BuildPxiSignalGenerator(ICatalogItemBuilder builder, XName catalogName)
+        public static IProcess BuildPxiSignalGenerator(this ICatalogItemBuilder builder, XName catalogName)
         {
             // Unlike the other builders, this uses the PXI (not PXIe) builder with a fixed kind
             // and the localized signal generator name, so the caller supplies only the catalog

@@ -1,5 +1,4 @@
 using System.Xml.Linq;
-using NationalInstruments.Common;
 using NationalInstruments.RF.SystemDesign.Resources;
 using NationalInstruments.SoftFrontPanel.SystemModel;
 using NationalInstruments.SourceModel;
@@ -7,8 +6,6 @@ using NationalInstruments.Pxi.SystemModel;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
-using NationalInstruments.SystemModel.Design;
-using NationalInstruments.WorkspaceFramework;
 
 namespace NationalInstruments.RF.SystemDesign.SystemModel
 {

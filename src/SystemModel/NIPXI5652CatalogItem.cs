@@ -6,8 +6,6 @@ using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.Pxi.SystemModel;
 using NationalInstruments.SystemModel;
-using NationalInstruments.SystemModel.Design;
-using NationalInstruments.WorkspaceFramework;
 
 namespace NationalInstruments.RF.SystemDesign.SystemModel
 {

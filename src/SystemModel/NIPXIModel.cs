@@ -1,25 +1,10 @@
-using NationalInstruments.InstrumentFramework.SystemModel;
-using NationalInstruments.MasterTimingModel.SystemModel;
 using NationalInstruments.MetaDiagram.SourceModel;
-using NationalInstruments.NI4882.SystemModel;
-using NationalInstruments.NI4882.SystemModel.Internal;
-using NationalInstruments.NI4882.SystemModel.Symbols;
-using NationalInstruments.Pxi.Design.Plugin;
 using NationalInstruments.Pxi.SystemModel;
-using NationalInstruments.Pxi.SystemModel.Internal;
-using NationalInstruments.RF.SystemDesign.Diagram;
 using NationalInstruments.RF.SystemDesign.Resources;
-using NationalInstruments.RF.SystemDesign.SourceModel;
-using NationalInstruments.RF.SystemDesign.SystemModel.Internal;
-using NationalInstruments.RF.SystemDesign.SystemModel.Internal.Hardware.NIRfsg;
-using NationalInstruments.RF.SystemDesign.SystemModel.Internal.Hardware.NISA;
 using NationalInstruments.SoftFrontPanel.SystemModel;
 using NationalInstruments.SourceModel;
-using NationalInstruments.SystemDesigner.SystemModel;
 using NationalInstruments.SystemManagement;
-using NationalInstruments.SystemManagement.DetectedDevices.SourceModel;
 using NationalInstruments.SystemModel;
-using NationalInstruments.Synchronization.SystemModel;
 using System.Xml.Linq;
 
 namespace NationalInstruments.RF.SystemDesign.SystemModel

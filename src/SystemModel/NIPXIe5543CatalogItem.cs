@@ -5,8 +5,6 @@ using NationalInstruments.Pxi.SystemModel;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
-using NationalInstruments.SystemModel.Design;
-using NationalInstruments.WorkspaceFramework;
 
 namespace NationalInstruments.RF.SystemDesign.SystemModel
 {

@@ -1,5 +1,4 @@
 using System.Xml.Linq;
-using NationalInstruments.Common;
 using NationalInstruments.DynamicProperties;
 using NationalInstruments.RF.SystemDesign.Resources;
 using NationalInstruments.SoftFrontPanel.SystemModel;
@@ -8,8 +7,6 @@ using NationalInstruments.Pxi.SystemModel;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemManagement;
 using NationalInstruments.SystemModel;
-using NationalInstruments.SystemModel.Design;
-using NationalInstruments.WorkspaceFramework;
 
 namespace NationalInstruments.RF.SystemDesign.SystemModel
 {

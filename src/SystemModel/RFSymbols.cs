@@ -148,6 +148,14 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
                                 .ToSymbol();
 
         /// <summary>
+        /// Indicates which facets exist on the composite instrument.
+        /// </summary>
+        public static readonly DynamicPropertySymbol<CompositeFacets> CompositeFacets = DynamicPropertySymbol.CreateBuilder<CompositeFacets>("CompositeFacets", _xmlNamespace)
+                                .WithDefaultValue(SystemModel.CompositeFacets.None)
+                                .AsNonPersistent()
+                                .ToSymbol();
+
+        /// <summary>
         /// Indicates the name of the Digitizer that is associated with the instrument.
         /// </summary>
         public static readonly DynamicPropertySymbol<string> AssociatedDigitizer = DynamicPropertySymbol.CreateBuilder<string>("AssociatedDigitizer", _xmlNamespace)
