@@ -250,6 +250,8 @@ namespace NationalInstruments.Host
             WithCableMetadataAttribute cable => $"cable: {cable.CableType}",
             WithConnectorMetadataAttribute connector => $"connector ports: {connector.PortKind.Name}",
             WithContextHelpMetadataAttribute help => $"help: {help.HelpTopic} ({help.HelpCategory})",
+            WithPaletteDisplayInfoMetadataAttribute palette => $"palette: {palette.GalleryKey} in {palette.ParentCategory?.Name} weight {palette.Weight}",
+            WithDiagramIconsMetadataAttribute icons => $"parts view icon: {icons.PartsViewIconPath}",
             _ => metadata.GetType().Name.Replace("Attribute", string.Empty),
         };
 
