@@ -11,7 +11,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
 	/// Shared creation means MEF builds a single instance of this builder.
 	/// </summary>
 	[PartCreationPolicy(CreationPolicy.Shared)]
-	[ProcessServiceBuilder("http://www.vendor.example/RF.SystemDesigner/SystemModel")]
+	[ProcessServiceBuilder("http://www.ni.com/NIRF.SystemDesigner/SystemModel")]
 	internal sealed class RFSystemManagementProcessServiceBuilder : IProcessServiceBuilder
 	{
 		/// <summary>
@@ -33,6 +33,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
 			helper.RegisterSystemApiResourceChangeService<RFSignalAnalyzerPxiModuleCompositeInternalsKind>(rfSystemApiResourceChangeService);
 			helper.RegisterSystemApiResourceChangeService<RFSignalGeneratorPxiModuleCompositeInternalsKind>(rfSystemApiResourceChangeService);
 			helper.RegisterSystemApiResourceChangeService<RFRmmKind>(new RFRmmResourceChangeService());
+			helper.RegisterSystemApiResourceChangeService<RFUsbDeviceKind>(new RFCommonResourceChangeService());
 
 			helper.RegisterService<IDiscoveryConnectionProcessService<ISystemApiBackEnd>, RFRmmKind>(new RFRmmConnectionService());
 

@@ -94,9 +94,20 @@ namespace NationalInstruments.SystemDiagram.SourceModel
 
     public static class ResourceHelpers
     {
+        static ResourceHelpers()
+        {
+            // The host reads resource paths as pack URIs; the scheme is registered as the host's UI framework does.
+            if (!UriParser.IsKnownScheme("pack"))
+            {
+                UriParser.Register(new GenericUriParser(GenericUriParserOptions.GenericAuthority), "pack", -1);
+            }
+        }
+
         /// <summary>The pack URI of a resource of the type's assembly.</summary>
         public static Uri MakeResourceUri(this Type type, string relativePath) =>
-            new Uri($"pack://application:,,,/{type.Assembly.GetName().Name};component/{relativePath}");
+            MakePackUri($"pack://application:,,,/{type.Assembly.GetName().Name};component/{relativePath}");
+
+        public static Uri MakePackUri(string path) => new Uri(path);
     }
 
     public static class IconPathProvider

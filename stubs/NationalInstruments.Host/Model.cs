@@ -199,7 +199,7 @@ namespace NationalInstruments.Host
 
         IChannel IPort.Channel => Channel;
 
-        protected override ModelContent CreateCopy() => new PortContent(Kind, KindType, Name);
+        protected override ModelContent CreateCopy() => new PortContent(Kind, KindType, Name) { Connector = Connector };
     }
 
     /// <summary>A cable; the ports on it are its peers.</summary>
@@ -276,7 +276,7 @@ namespace NationalInstruments.Host
         {
             var entry = Find(name);
             var path = entry?.Find<WithDiagramIconsMetadataAttribute>()?.PartsViewIconPath ?? entry?.Find<ExportDisplayInfoAttribute>()?.PartsViewIconPath;
-            return path == null ? null : new Uri(path);
+            return path == null ? null : SystemDiagram.SourceModel.ResourceHelpers.MakePackUri(path);
         }
     }
 

@@ -83,7 +83,6 @@ namespace NationalInstruments.Host
                 Plug(secondPort, channel);
             }
             Plug(firstPort, channel);
-            ReportRow(first.GetRootAncestorOrSelf() as ModelContent);
         }
 
         private IEnumerable<PortContent> SelectablePorts(ModelContent content) =>

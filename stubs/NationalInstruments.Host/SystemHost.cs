@@ -146,7 +146,7 @@ namespace NationalInstruments.Host
                     case "helptopic": PinoutTopics[words[1]] = words.Count > 2 ? Rest(2) : "Pinout of " + words[1]; break;
                     case "add": Add(words.Skip(1).ToList()); break;
                     case "discover": Discover(File.ReadAllLines(words[1])); break;
-                    case "connect": Connect(Find(words[1]), Find(words[2])); break;
+                    case "connect": Connect(Find(words[1]), Find(words[2])); ReportRow(Find(words[1])); break;
                     case "disconnect": Disconnect(Find(words[1])); break;
                     case "pane": ShowPane(words.Skip(1).Select(Find).ToList()); break;
                     case "choose": Choose(Find(words[1]), words[2], Rest(3)); break;
@@ -265,7 +265,7 @@ namespace NationalInstruments.Host
                 ChannelContent channel => $" connects {string.Join(", ", channel.Ports.Select(p => p.ParentContent + "." + p.Name))}",
                 _ => content.DisplayName == null ? string.Empty : $" \"{content.DisplayName}\" {content.Form}",
             };
-            Report($"{indent}{content.Name} [{content.Kind?.LocalName ?? "-"}]{extra}");
+            Report($"{indent}{(content.Alias == null ? string.Empty : content.Alias + ": ")}{content.Name} [{content.Kind?.LocalName ?? "-"}]{extra}");
             foreach (var value in content.Values.OrderBy(v => v.Key.Name, StringComparer.Ordinal))
             {
                 Report($"{indent}    {value.Key.Name} = {FormatValue(value.Value)}");

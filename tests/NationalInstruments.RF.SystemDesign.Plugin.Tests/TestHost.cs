@@ -19,6 +19,14 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
 
         public static TestHost Start() => new TestHost();
 
+        /// <summary>Runs discovery over a discover file with the given lines and returns what it wrote.</summary>
+        public string Discover(params string[] lines)
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllLines(file, lines);
+            return Run("discover " + file);
+        }
+
         /// <summary>Runs the commands and returns what the last one wrote.</summary>
         public string Run(params string[] commands)
         {
