@@ -95,6 +95,9 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             var rfCommonCommandContentService = new RFCommonCommandContentService();
             helper.RegisterService<CommandContentService, RFPxiModuleKind>(rfCommonCommandContentService);
             helper.RegisterService<CommandContentService, RFUsbDeviceKind>(rfCommonCommandContentService);
+            var removeFindExamplesCommandContentService = new RemoveFindExamplesCommandContentService();
+            helper.RegisterService<CommandContentService, RFPxiModuleKind>(removeFindExamplesCommandContentService);
+            helper.RegisterService<CommandContentService, RFUsbDeviceKind>(removeFindExamplesCommandContentService);
             #endregion Register command content and error detector
 
             // The connector port kind and the remote measurement module kind get selection, alias

@@ -139,7 +139,7 @@ namespace NationalInstruments.Host
 
         private void ShowWindows()
         {
-            foreach (var window in System.Windows.Window.OpenWindows)
+            foreach (var window in System.Windows.Window.OpenWindows.Where(w => w.Owner == MainWindow))
             {
                 Report($"window \"{window.Title}\" {window.Width}x{window.Height} owner=\"{window.Owner?.Title}\"{(window.IsActive ? " foreground" : string.Empty)}");
             }

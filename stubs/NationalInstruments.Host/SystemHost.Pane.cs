@@ -86,14 +86,15 @@ namespace NationalInstruments.Host
             var state = Evaluate((ShellRelayCommand)command, selection, out var parameter);
             var value = (parameter as ValueCommandParameter)?.Value;
             var launcher = command.QueryService<UtilityLauncher>().FirstOrDefault();
+            var indent = new string(' ', prefix.Length + 2);
+            var text = parameter.Text?.Replace(Environment.NewLine, Environment.NewLine + (command.LabelTitle == null ? prefix : indent));
             Report(prefix + command.LabelTitle +
-                   (string.IsNullOrEmpty(parameter.Text) ? string.Empty : ": " + parameter.Text) +
+                   (string.IsNullOrEmpty(text) ? string.Empty : (command.LabelTitle == null ? text : ": " + text)) +
                    (value == null ? string.Empty : ": " + FormatValue(value)) +
                    (launcher == null ? string.Empty : $" executable={launcher.GetExecutablePath(this) ?? "not installed"} arguments={launcher.GetArguments(selection.FirstOrDefault())}") +
-                   (parameter.Parameter == null ? string.Empty : $" executable={parameter.Parameter}") +
+                   (parameter.Parameter == null ? string.Empty : $" executable={(string.IsNullOrEmpty(parameter.Parameter as string) ? "not installed" : parameter.Parameter)}") +
                    (string.IsNullOrEmpty((parameter as ValueCommandParameter)?.State) ? string.Empty : " [error]") +
                    (state == null ? string.Empty : $" [{state}]"));
-            var indent = new string(' ', prefix.Length + 2);
             if (parameter is ChoiceCommandParameter { Choices: not null } choices)
             {
                 Report($"{indent}choices: {string.Join(" | ", choices.Choices.Select(c => c.DisplayName))}");

@@ -151,7 +151,7 @@ namespace NationalInstruments.Host
                     case "pane": ShowPane(words.Skip(1).Select(Find).ToList()); break;
                     case "choose": Choose(Find(words[1]), words[2], Rest(3)); break;
                     case "verify": RunPaneCommand(Find(words[1]), ":VerifyAssociations"); break;
-                    case "help": RunPaneCommand(Find(words[1]), ":AssociationsCommand"); break;
+                    case "help": RunPaneCommand(Find(words[1]), ":AssociationsCommand"); ShowWindows(); break;
                     case "launch": Launch(Find(words[1]), Rest(2)); break;
                     case "deploy": Deploy(Find(words[1]), Enum.Parse<ResourceChangeMode>(words[2], true)); break;
                     case "group": ShowGroup(Find(words[1])); break;

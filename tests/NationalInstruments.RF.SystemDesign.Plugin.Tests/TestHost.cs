@@ -1,6 +1,10 @@
 using System.IO;
 using NationalInstruments.Host;
 using NationalInstruments.RF.SystemDesign.SystemModel;
+using Xunit;
+
+// The host's usage log and windows are process-wide, as the host's are; tests take turns with them.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
 {
