@@ -100,6 +100,18 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             helper.RegisterService<CommandContentService, RFUsbDeviceKind>(removeFindExamplesCommandContentService);
             #endregion Register command content and error detector
 
+            #region Register hardware groups
+            // Each composite kind gets the diagram group of the devices associated with it.
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositePxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalGeneratorCompositePxiModuleDAQmxKind>(new RFSignalGeneratorCompositeHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFPxiModuleVstCompositeKind>(new RFVstCompositeHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeTwoChildHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeThreeChildHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositeFourChildPxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeFourChildHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalGeneratorCompositeOneChildPxiModuleAtomicKind>(new RFSignalGeneratorCompositeOneChildHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalGeneratorCompositeTwoChildPxiModuleDAQmxKind>(new RFSignalGeneratorCompositeTwoChildHardwareGroupService());
+            #endregion Register hardware groups
+
             // The connector port kind and the remote measurement module kind get selection, alias
             // and hardware-content services; they get no command content service here.
             helper.RegisterSelectablePortContentServices<RFRmmConnectorPortKind>();
