@@ -77,13 +77,10 @@ namespace NationalInstruments.Core
         public ChoiceCommandParameterChoice(object value, PlatformImage image, string displayName)
         {
             Value = value;
-            Image = image;
             DisplayName = displayName;
         }
 
         public object Value { get; }
-
-        public PlatformImage Image { get; }
 
         public string DisplayName { get; }
     }

@@ -252,11 +252,7 @@ namespace NationalInstruments.Design
 
     public sealed class StaticTextFactory
     {
-        internal StaticTextFactory(bool wrapsText) => WrapsText = wrapsText;
-
-        public static readonly StaticTextFactory ForConfigurationPane = new StaticTextFactory(false);
-
-        public bool WrapsText { get; }
+        public static readonly StaticTextFactory ForConfigurationPane = new StaticTextFactory();
     }
 
     public sealed class CategoryLayoutFactory
@@ -286,7 +282,7 @@ namespace NationalInstruments.Design
     {
         public static readonly ICommandEx Group = new ShellRelayCommand { LabelTitle = "Hardware Association", UniqueId = "HardwareAssociation:Group" };
 
-        public static readonly StaticTextFactory WrappedStaticTextFactory = new StaticTextFactory(true);
+        public static readonly StaticTextFactory WrappedStaticTextFactory = new StaticTextFactory();
 
         /// <summary>The device that the discovered system's association tracker names as the parent.</summary>
         private static readonly ICommandEx ParentDeviceCommand = new ShellSelectionRelayCommand(null, (parameter, selection, host, site) =>
@@ -327,7 +323,7 @@ namespace NationalInstruments.SystemDiagram.Design
 
     public static class SystemDiagramCommandHelpers
     {
-        public static readonly StaticTextFactory StaticTextWrapWithOverflowFactory = new StaticTextFactory(true);
+        public static readonly StaticTextFactory StaticTextWrapWithOverflowFactory = new StaticTextFactory();
     }
 
     public static class UseHardwareCommands

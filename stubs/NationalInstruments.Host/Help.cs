@@ -22,15 +22,9 @@ namespace NationalInstruments.ContextualHelp
 
     public sealed class DefaultContextHelpInfoService
     {
-        public DefaultContextHelpInfoService(string helpId, object helpContext, bool isModelHelp)
-        {
-            HelpId = helpId;
-            IsModelHelp = isModelHelp;
-        }
+        public DefaultContextHelpInfoService(string helpId, object helpContext, bool isModelHelp) => HelpId = helpId;
 
         public string HelpId { get; }
-
-        public bool IsModelHelp { get; }
     }
 
     /// <summary>A window that shows a help topic's pinout.</summary>
@@ -140,7 +134,6 @@ namespace NationalInstruments.FeatureToggles
             Description = description;
             Key = key;
             Readiness = readiness;
-            Tags = tags;
         }
 
         public string Category { get; }
@@ -150,8 +143,6 @@ namespace NationalInstruments.FeatureToggles
         public string Key { get; }
 
         public CodeReadiness Readiness { get; }
-
-        public string[] Tags { get; }
     }
 
     /// <summary>A toggle's state; a toggle is on when its code is ready for release.</summary>

@@ -119,7 +119,7 @@ namespace NationalInstruments.SourceModel.Persistence
     {
         internal Transaction Current { get; set; }
 
-        public Transaction BeginTransaction(string name, TransactionPurpose purpose) => Current = new Transaction(this, name);
+        public Transaction BeginTransaction(string name, TransactionPurpose purpose) => Current = new Transaction(this);
     }
 
     /// <summary>Values written in a transaction stay only when it is committed.</summary>
@@ -129,13 +129,7 @@ namespace NationalInstruments.SourceModel.Persistence
         private readonly List<Action> _undo = new();
         private bool _committed;
 
-        internal Transaction(TransactionManager manager, string name)
-        {
-            _manager = manager;
-            Name = name;
-        }
-
-        public string Name { get; }
+        internal Transaction(TransactionManager manager) => _manager = manager;
 
         internal void Record(Action undo) => _undo.Add(undo);
 
