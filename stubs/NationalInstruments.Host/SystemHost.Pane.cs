@@ -163,11 +163,16 @@ namespace NationalInstruments.Host
         private void Launch(ModelContent content, string label)
         {
             var pane = BuildPane(new[] { content });
-            var launcher = pane.Launchers.OfType<ShellRelayCommand>().LastOrDefault(c => c.LabelTitle == label && Evaluate(c, new[] { content }, out _) == null)
-                ?? throw new HostCommandException($"no launcher {label} can run for {content}");
-            Evaluate(launcher, new[] { content }, out var parameter);
-            Run(launcher, parameter, content);
-            Report($"launched {label}");
+            foreach (var launcher in pane.Launchers.OfType<ShellRelayCommand>().Where(c => c.LabelTitle == label).Reverse())
+            {
+                if (Evaluate(launcher, new[] { content }, out var parameter) == null)
+                {
+                    Run(launcher, parameter, content);
+                    Report($"launched {label}");
+                    return;
+                }
+            }
+            throw new HostCommandException($"no launcher {label} can run for {content}");
         }
 
         internal sealed class PaneItem

@@ -115,7 +115,10 @@ namespace NationalInstruments.Host
 
         /// <summary>The registrations of the service type along the kind's chain, most derived kind first.</summary>
         public IEnumerable<(Type Kind, T Service)> ServicesAlongChain<T>(Type kindType) =>
-            Kinds.Chain(kindType).SelectMany(kind => _registrations.Where(r => r.Service == typeof(T) && r.Kind == kind).Select(r => (kind, (T)r.Instance)));
+            RegistrationsAlongChain(typeof(T), kindType).Select(r => (r.Kind, (T)r.Instance));
+
+        private IEnumerable<(Type Service, Type Kind, object Instance)> RegistrationsAlongChain(Type serviceType, Type kindType) =>
+            Kinds.Chain(kindType).SelectMany(kind => _registrations.Where(r => r.Service == serviceType && r.Kind == kind));
 
         /// <summary>The registration for the kind, else for its nearest base kind.</summary>
         public T Resolve<T>(Type kindType) where T : class => ServicesAlongChain<T>(kindType).Select(r => r.Service).FirstOrDefault();
@@ -291,8 +294,7 @@ namespace NationalInstruments.Host
             Report($"{name} kind={string.Join(" > ", Kinds.Chain(entry.KindType).Select(t => t.Name))}");
             foreach (var serviceType in _registrations.Select(r => r.Service).Distinct())
             {
-                var registrations = Kinds.Chain(entry.KindType)
-                    .SelectMany(kind => _registrations.Where(r => r.Service == serviceType && r.Kind == kind)).ToList();
+                var registrations = RegistrationsAlongChain(serviceType, entry.KindType).ToList();
                 foreach (var (service, kind, instance) in registrations)
                 {
                     // Command content services all contribute; of the others the nearest registration applies.
