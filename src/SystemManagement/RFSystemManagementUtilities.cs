@@ -56,16 +56,21 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
 
         public static readonly IReadOnlyList<ConfigurationState> IFConditionerErrorStates = _analyzerErrorStates;
 
+        /// <summary>
+        /// The state that marks the 5842's LO, which its RF in and RF out LOs share.
+        /// </summary>
+        private static readonly ConfigurationState[] _vstLOErrorStates = { ConfigurationState.PXIe5842_LO_NotConfigured };
+
         public static readonly IReadOnlyList<ConfigurationState> AWGErrorStates = _generatorErrorStates;
 
         public static readonly IReadOnlyList<ConfigurationState> AEErrorStates = _generatorErrorStates;
 
         public static readonly IReadOnlyList<ConfigurationState> LOErrorStates =
-            _analyzerErrorStates.Concat(_generatorErrorStates).Append(ConfigurationState.PXIe5842_LO_NotConfigured).ToArray();
+            _analyzerErrorStates.Concat(_generatorErrorStates).Concat(_vstLOErrorStates).ToArray();
 
-        public static readonly IReadOnlyList<ConfigurationState> RFInLOErrorStates = new[] { ConfigurationState.PXIe5842_LO_NotConfigured };
+        public static readonly IReadOnlyList<ConfigurationState> RFInLOErrorStates = _vstLOErrorStates;
 
-        public static readonly IReadOnlyList<ConfigurationState> RFOutLOErrorStates = new[] { ConfigurationState.PXIe5842_LO_NotConfigured };
+        public static readonly IReadOnlyList<ConfigurationState> RFOutLOErrorStates = _vstLOErrorStates;
 
         public static readonly IReadOnlyList<ConfigurationState> RmmLOErrorStates = new[] { ConfigurationState.PXIe5842_RMM_LO_NotConfigured };
 
