@@ -104,6 +104,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             // Each composite kind gets the diagram group of the devices associated with it.
             helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositePxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeHardwareGroupService());
             helper.RegisterService<CustomSystemHardwareGroupService, RFSignalGeneratorCompositePxiModuleDAQmxKind>(new RFSignalGeneratorCompositeHardwareGroupService());
+            helper.RegisterService<CustomSystemHardwareGroupService, RFSignalGeneratorCompositePxiModuleAtomicKind>(new RFSignalGeneratorCompositeHardwareGroupService());
             helper.RegisterService<CustomSystemHardwareGroupService, RFPxiModuleVstCompositeKind>(new RFVstCompositeHardwareGroupService());
             helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeTwoChildHardwareGroupService());
             helper.RegisterService<CustomSystemHardwareGroupService, RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmxKind>(new RFSignalAnalyzerCompositeThreeChildHardwareGroupService());

@@ -12,16 +12,6 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
     public class CatalogTests
     {
         [Fact]
-        public void CatalogItemBuildsItsModelThroughTheHostBuilder()
-        {
-            var model = TestHost.Create().Catalog.FindByLocalName("NIPXIe5840").Model;
-
-            Assert.True(model.IsKind<RFPxiModuleVstKind>());
-            Assert.Equal("PXI Vector Signal Transceiver", model.GetValue(Symbols.DefaultAliasName));
-            Assert.Equal("PXIe-5840:Associations", model.GetValue(RFSymbols.AssociationsHelpId));
-        }
-
-        [Fact]
         public void PaletteShowsDisplayInfoTheRmmCategoryAndKeepsTheConnectorOut()
         {
             var palette = TestHost.Start().Run("palette");
@@ -55,6 +45,8 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
             Assert.True(vst.GetValue(CalibrationSymbols.HasLongDuration));
             Assert.Equal(30, vst.GetValue(CalibrationSymbols.WarmUpDurationMinutes));
             Assert.Equal((int)ResetMode.Module, vst.GetValue(DiscoverySymbols.SupportedResetModes));
+            Assert.Equal("PXI Vector Signal Transceiver", vst.GetValue(Symbols.DefaultAliasName));
+            Assert.Equal("PXIe-5840:Associations", vst.GetValue(RFSymbols.AssociationsHelpId));
         }
     }
 }

@@ -24,7 +24,12 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
                 "ModelNumber = 31121",
                 "ModelName = NI PXIe-5841",
                 "302055424 = LO2",
-                "302059520 = <External>");
+                "302059520 = <External>",
+                "resource SG1 expert=ni-rfsg",
+                "ModelNumber = 0x76B9",
+                "ModelName = NI PXIe-5654",
+                "symbol CompositeFacets = AmplitudeExtender",
+                "302075904 = <None>");
 
             Assert.Equal("group \"NI PXIe-5663\" id=RFSingalAnalyzerCustomUniqueId\n  Not Specified icon=none\n  LO1 icon=none\n",
                 host.Run("group DC1").Replace("\r", string.Empty));
@@ -32,7 +37,7 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
                          "  LO2 icon=pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/VSTModule_24x24.xml\n" +
                          "  External icon=pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/VSTModule_24x24.xml\n",
                 host.Run("group VST1").Replace("\r", string.Empty));
-            Assert.Equal("group \"\" id=RFSignalGeneratorCustomUniqueId\n", host.Run("add NIPXIe5611 UC", "group UC").Replace("\r", string.Empty));
+            Assert.Equal("group \"NI PXIe-5654\" id=RFSignalGeneratorCustomUniqueId\n  None icon=none\n", host.Run("group SG1").Replace("\r", string.Empty));
         }
     }
 }
