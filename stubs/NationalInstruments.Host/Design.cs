@@ -299,6 +299,7 @@ namespace NationalInstruments.Design
         {
             LabelTitle = "Parent Device",
             UniqueId = "HardwareAssociation:ParentDevice",
+            MultipleSelectionBehavior = MultipleSelectionSupport.AllowIfSameValue,
         };
 
         public static void AddParentDeviceCommand(ICommandPresentationContext context) => context.Add(ParentDeviceCommand, WrappedStaticTextFactory);

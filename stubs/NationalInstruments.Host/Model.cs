@@ -373,6 +373,8 @@ namespace NationalInstruments.SourceModel
             _contents.Add(content);
         }
 
+        public void Remove(ModelContent content) => _contents.Remove(content);
+
         public ModelContent FindByAlias(string alias) => AllContent.FirstOrDefault(c => c.Alias == alias);
     }
 }

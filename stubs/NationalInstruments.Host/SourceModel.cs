@@ -205,8 +205,18 @@ namespace NationalInstruments.SourceModel
         public static IEnumerable<IPort> GetDescendantConnectedPorts(this ISystemModelContent content) =>
             content.SelfAndDescendantContent.OfType<IPort>().Where(p => p.Channel != null);
 
-        public static System.Xml.Linq.XName GetCatalogItemName(this ISystemModelContent content) =>
-            ((ModelContent)content.GetRootAncestorOrSelf()).CatalogName;
+        public static System.Xml.Linq.XName GetCatalogItemName(this ISystemModelContent content) => content.GetCatalogItemContent().CatalogName;
+
+        /// <summary>The nearest ancestor-or-self that a catalog item made.</summary>
+        internal static ModelContent GetCatalogItemContent(this ISystemModelContent content)
+        {
+            var item = (ModelContent)content;
+            while (item.CatalogName == null && item.ParentContent != null)
+            {
+                item = item.ParentContent;
+            }
+            return item;
+        }
 
         public static string GetModelName(this ISystemModelContent content) =>
             content.TryGetValue(Symbols.ModelName, out string model) ? model : ((ModelContent)content).DisplayName;

@@ -32,7 +32,7 @@ namespace NationalInstruments.Host
                 parent = Find(words[under + 1]);
                 words.RemoveRange(under, 2);
             }
-            if (simulated && Resolve<SimulatedCreationSupportService>(entry.KindType)?.SupportsCreateUnderParent(entry.Name, parent) != true)
+            if (simulated && (parent == null || Resolve<SimulatedCreationSupportService>(entry.KindType)?.SupportsCreateUnderParent(entry.Name, parent) != true))
             {
                 throw new HostCommandException($"{entry.Name.LocalName} cannot be created simulated{(parent == null ? string.Empty : " under " + parent)}");
             }
@@ -57,7 +57,15 @@ namespace NationalInstruments.Host
             }
             if (parent != null && !isModule)
             {
-                Connect(content, parent);
+                try
+                {
+                    Connect(content, parent);
+                }
+                catch (HostCommandException)
+                {
+                    SystemTree.Remove(content);
+                    throw;
+                }
             }
             ReportRow(content);
         }
@@ -67,7 +75,7 @@ namespace NationalInstruments.Host
             bool hideSlot = Resolve<ISystemHardwareContentService>(content.KindType)?.HideSlotNumberInRowView == true;
             var place = content.ParentContent != null ? $" in {content.ParentContent}" : string.Empty;
             var cables = content.SelfAndDescendants.OfType<PortContent>().Where(p => p.Channel != null)
-                .Select(p => $" cabled to {string.Join(", ", p.Channel.GetPeersOf(p).Select(peer => peer.GetRootAncestorOrSelf()))}");
+                .Select(p => $" cabled to {string.Join(", ", p.Channel.GetPeersOf(p).Select(peer => peer.GetCatalogItemContent()))}");
             Report($"{content} {content.CatalogName?.LocalName} [{content.Kind}]{place}{(hideSlot ? string.Empty : " slot " + content.Slot)}{string.Concat(cables)}" +
                    $"{(content.CheckValueIsTrue(DiscoverySymbols.IsSimulated) ? " simulated" : string.Empty)} {(content.GetValue(SystemDocumentSymbols.ShowInDiagram) ? "shown" : "hidden")}");
         }

@@ -99,7 +99,7 @@ namespace NationalInstruments.Host
             {
                 Report($"{indent}choices: {string.Join(" | ", choices.Choices.Select(c => c.DisplayName))}");
             }
-            if ((factory as FixedSizeButtonFactory)?.CreatePresentation(command, parameter) is FilteredTreeView tree)
+            if ((factory as FixedSizeButtonFactory)?.CreatePresentation(command, parameter) is FilteredTreeView { ItemsSource: not null } tree)
             {
                 ReportTree(tree.ItemsSource.OfType<FilteredTreeViewDataItem<string>>(), tree, indent);
             }

@@ -148,7 +148,7 @@ namespace NationalInstruments.Host
                     case "registry": _registry[words[1] + "|Path"] = Rest(2); break;
                     case "helptopic": PinoutTopics[words[1]] = words.Count > 2 ? Rest(2) : "Pinout of " + words[1]; break;
                     case "add": Add(words.Skip(1).ToList()); break;
-                    case "discover": Discover(File.ReadAllLines(words[1])); break;
+                    case "discover": Discover(File.Exists(words[1]) ? File.ReadAllLines(words[1]) : throw new HostCommandException($"no discover file {words[1]}")); break;
                     case "connect": Connect(Find(words[1]), Find(words[2])); ReportRow(Find(words[1])); break;
                     case "disconnect": Disconnect(Find(words[1])); break;
                     case "pane": ShowPane(words.Skip(1).Select(Find).ToList()); break;
@@ -156,7 +156,7 @@ namespace NationalInstruments.Host
                     case "verify": RunPaneCommand(Find(words[1]), ":VerifyAssociations"); break;
                     case "help": RunPaneCommand(Find(words[1]), ":AssociationsCommand"); ShowWindows(); break;
                     case "launch": Launch(Find(words[1]), Rest(2)); break;
-                    case "deploy": Deploy(Find(words[1]), Enum.Parse<ResourceChangeMode>(words[2], true)); break;
+                    case "deploy": Deploy(Find(words[1]), Enum.TryParse<ResourceChangeMode>(words[2], true, out var mode) ? mode : throw new HostCommandException($"no deploy mode {words[2]}")); break;
                     case "group": ShowGroup(Find(words[1])); break;
                     case "warnings": ShowWarnings(); break;
                     case "windows": ShowWindows(); break;
@@ -288,13 +288,23 @@ namespace NationalInstruments.Host
             _ => value.ToString(),
         };
 
+        /// <summary>The services of the item's kind, then those of the kinds of its ports.</summary>
         private void ShowServices(string name)
         {
             var entry = Catalog.FindByLocalName(name) ?? throw new HostCommandException($"no catalog item {name}");
-            Report($"{name} kind={string.Join(" > ", Kinds.Chain(entry.KindType).Select(t => t.Name))}");
+            ShowServices(name, entry.KindType);
+            foreach (var port in entry.Model.SelfAndDescendants.OfType<PortContent>())
+            {
+                ShowServices($"port {port.Name}", port.KindType);
+            }
+        }
+
+        private void ShowServices(string name, Type kindType)
+        {
+            Report($"{name} kind={string.Join(" > ", Kinds.Chain(kindType).Select(t => t.Name))}");
             foreach (var serviceType in _registrations.Select(r => r.Service).Distinct())
             {
-                var registrations = RegistrationsAlongChain(serviceType, entry.KindType).ToList();
+                var registrations = RegistrationsAlongChain(serviceType, kindType).ToList();
                 foreach (var (service, kind, instance) in registrations)
                 {
                     // Command content services all contribute; of the others the nearest registration applies.
@@ -313,7 +323,7 @@ namespace NationalInstruments.Host
                     }
                 }
             }
-            foreach (var kind in Kinds.Chain(entry.KindType).Where(_selectablePortKinds.Contains))
+            foreach (var kind in Kinds.Chain(kindType).Where(_selectablePortKinds.Contains))
             {
                 Report($"selectable ports: {kind.Name}");
             }
