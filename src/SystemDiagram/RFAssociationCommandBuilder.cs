@@ -62,18 +62,12 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             return this;
         }
 
-        public ICommandEx ToCommand()
+        public ICommandEx ToCommand() => new ShellSelectionRelayCommand(Choose, UpdateParameter)
         {
-            var command = new ShellSelectionRelayCommand(Choose, UpdateParameter)
-            {
-                LabelTitle = _labelTitle,
-                UniqueId = _uniqueId,
-                ParameterFactory = () => new RFAssociationCommandParameter(),
-            };
-            // The symbol the command writes is offered as a service, so the host can tell which association it is.
-            command.Services.Add(_associatedDeviceSymbol);
-            return command;
-        }
+            LabelTitle = _labelTitle,
+            UniqueId = _uniqueId,
+            ParameterFactory = () => new RFAssociationCommandParameter(),
+        };
 
         /// <summary>
         /// Fills the choices from the matching discovery content and shows the current association,

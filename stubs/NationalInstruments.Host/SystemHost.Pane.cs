@@ -142,10 +142,10 @@ namespace NationalInstruments.Host
         private void Run(ShellRelayCommand command, ICommandParameter parameter, ModelContent content) =>
             command.Execute(parameter, new[] { content }, this, Site);
 
-        /// <summary>Runs the association command of the symbol with one of its choices.</summary>
-        private void Choose(ModelContent content, string symbolName, string choice)
+        /// <summary>Runs the association command with the label with one of its choices.</summary>
+        private void Choose(ModelContent content, string label, string choice)
         {
-            var (command, parameter) = FindRunnable(content, c => c.QueryService<DynamicPropertySymbol>().Any(s => s.Name == symbolName), $"association for {symbolName}");
+            var (command, parameter) = FindRunnable(content, c => c.LabelTitle == label && c.CreateParameter() is ChoiceCommandParameter, $"association {label}");
             var chosen = ((ChoiceCommandParameter)parameter).Choices.FirstOrDefault(c => Equals(c.Value, choice) || c.DisplayName == choice)
                 ?? throw new HostCommandException($"{choice} is not a choice of {command.LabelTitle}");
             ((ValueCommandParameter)parameter).Value = chosen.Value;

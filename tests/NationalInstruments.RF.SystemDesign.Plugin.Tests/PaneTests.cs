@@ -122,11 +122,11 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
             Assert.Contains("RF Out LO: LO2\n      choices: Not Specified | LO1 | LO2\n      - Not Specified\n      - LO1\n      + PXI1\n        - LO2 (selected)", host.Run("pane VST1").Replace("\r", string.Empty));
 
             host.Run("verify DC1");
-            Assert.Equal("DC1: LO = LO2\n", host.Run("choose DC1 AssociatedLO LO2").Replace("\r", string.Empty));
+            Assert.Equal("DC1: LO = LO2\n", host.Run("choose DC1 LO LO2").Replace("\r", string.Empty));
             var chosen = host.Run("pane DC1");
             Assert.Contains("LO: LO2 [error]", chosen);
             Assert.Contains("Last Verified: Unverified", chosen);
-            Assert.Contains("LO9 is not a choice of LO", host.Run("choose DC1 AssociatedLO LO9"));
+            Assert.Contains("LO9 is not a choice of LO", host.Run("choose DC1 LO LO9"));
         }
 
         [Fact]
@@ -149,7 +149,7 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
 
             // Content that no longer matches discovered content can not choose.
             host.Discover("resource CAL1 expert=ni-visa", "ModelNumber = 31416");
-            Assert.Contains("RF In LO is disabled", host.Run("choose VST1 AssociatedRFInLO LO1"));
+            Assert.Contains("RF In LO is disabled", host.Run("choose VST1 \"RF In LO\" LO1"));
         }
 
         [Fact]
