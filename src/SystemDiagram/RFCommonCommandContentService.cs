@@ -91,7 +91,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         /// <summary>
         /// Runs as the can-execute handler and also pushes the resource name into the parameter
         /// text. It returns false when nothing is selected or no discovery content or fallback
-        /// exists. The name is read from the selected content itself, not from the discovery match.
+        /// exists. The name is read from the discovery match, or from the content when it has none.
         /// </summary>
         private static bool UpdateResourceName(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
         {
@@ -101,7 +101,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             {
                 return false;
             }
-            string resourceName = currentContent.GetValue(RFSymbols.ResourceName);
+            string resourceName = discoveryContent.GetValue(RFSymbols.ResourceName);
             parameter.SetText(resourceName);
             return true;
         }

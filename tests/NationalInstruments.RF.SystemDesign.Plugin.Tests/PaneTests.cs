@@ -81,6 +81,9 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
             var calibration = host.Run("pane CAL1");
             Assert.Contains("group Device Details\n    Resource Name: CAL1", calibration.Replace("\r", string.Empty));
             Assert.Contains("Status: Status, IoStatus, ExtendedStatus", calibration);
+            // The name the discovered device holds shows although the system item's own is empty.
+            host.Host.SystemTree.FindByAlias("CAL1").SetValue(RFSymbols.ResourceName, string.Empty);
+            Assert.Contains("Resource Name: CAL1", host.Run("pane CAL1"));
             Assert.Contains("Parent Device: VST1", host.Run("pane LO2"));
             Assert.DoesNotContain("Resource Name", host.Run("pane DC1"));
             Assert.DoesNotContain("Status", host.Run("add SctSC2215 AMP", "pane AMP"));
