@@ -28,9 +28,12 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
             // Updates slot
             var aliasDiff = changeDescriptor.SymbolChanges.FirstOrDefault(x => ReferenceEquals(x.Symbol, DiscoverySymbols.HardwareAlias));
             // The slot is read from the trailing digits of the new alias. When the alias did not
-            // change, the slot becomes 0.
-            int slotValue = GetNumberFromNameOrZero(aliasDiff?.TargetValue as string);
-            bag[AttributeTag.SlotNumber] = (SysProperty)slotValue;
+            // change, the slot is left as it is.
+            if (aliasDiff != null)
+            {
+                int slotValue = GetNumberFromNameOrZero(aliasDiff.TargetValue as string);
+                bag[AttributeTag.SlotNumber] = (SysProperty)slotValue;
+            }
         }
 
         private int GetNumberFromNameOrZero(string name)

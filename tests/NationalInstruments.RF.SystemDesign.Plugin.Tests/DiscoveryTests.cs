@@ -98,6 +98,8 @@ namespace NationalInstruments.RF.SystemDesign.Plugin.Tests
             Assert.Contains("VST2-RMM-Cable [RF.RFRmmCable] connects VST2.Digital Control Port, RMM1.Digital IO Port", discovered);
             Assert.Equal("CAL1", host.Host.DiscoveryTree.FindByAlias("CAL1").GetValue(RFSymbols.ResourceName));
             Assert.Contains("Add is not supported", host.Run("deploy CAL1 add"));
+            // The discovered module keeps its slot when its alias is not changed.
+            Assert.Contains("Online writes 0 properties", host.Run("deploy RMM1 online"));
         }
 
         [Fact]
