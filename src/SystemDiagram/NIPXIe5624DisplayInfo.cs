@@ -16,7 +16,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         ParentCategory = typeof(PxiSpectrumAndSignalAnalyzersPaletteCategory),
         Weight = 0.70)]
     [WithDiagramIconsMetadata(
-        SearchIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/ScopeModule_16x16.xml",
+        SearchIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/ScopeModule_40x40.xml",
         PartsViewIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/ScopeModule_24x24.xml",
         IconViewIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/ScopeModule_40x40.xml")]
     [WithContextHelpMetadata("PXIe-5624", "Model")]

@@ -16,7 +16,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         ParentCategory = typeof(PxiSpectrumAndSignalAnalyzersPaletteCategory),
         Weight = 0.6)]
     [WithDiagramIconsMetadata(
-        SearchIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/IFConditioningModule_16x16.xml",
+        SearchIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/IFConditioningModule_40x40.xml",
         PartsViewIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/IFConditioningModule_24x24.xml",
         IconViewIconPath = "pack://application:,,,/NationalInstruments.RF.SystemDesign.Plugin;component/Resources/NineGridImages/IFConditioningModule_40x40.xml")]
     [WithContextHelpMetadata("PXIe-5694", "Model")]
