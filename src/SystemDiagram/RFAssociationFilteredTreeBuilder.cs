@@ -37,7 +37,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 			{
 				GenerateItemsAndFindSelected(choices);
 			}
-			var retVal = new FilteredTreeView
+			var treeView = new FilteredTreeView
 			{
 				ItemsSource = _items,
 				SelectionMode = FilteredTreeView.FilteredTreeViewSelectionMode.Single,
@@ -49,9 +49,9 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 			};
 
 			// by setting the selectedItems directly, the startup items selected properly
-			retVal.SelectedItems.Add(_selectedItem);
+			treeView.SelectedItems.Add(_selectedItem);
 
-			return retVal;
+			return treeView;
 		}
 
 		private void GenerateItemsAndFindSelected(IReadOnlyList<string> choices)
@@ -62,23 +62,23 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 			_selectedItem = null;
 			// Choices with no chassis get the empty key, which the ordinal-free default string
 			// ordering places first, so they appear above all chassis groups.
-			var dItemsGroupedByDeviceAlias = choices.GroupBy(FindChassisHardwareAlias).OrderBy(g => g.Key); ;
+			var choicesGroupedByChassisAlias = choices.GroupBy(FindChassisHardwareAlias).OrderBy(g => g.Key);
 
-			foreach (var dItemGroup in dItemsGroupedByDeviceAlias)
+			foreach (var choiceGroup in choicesGroupedByChassisAlias)
 			{
-				var hardwareAlias = dItemGroup.Key;
+				var hardwareAlias = choiceGroup.Key;
 				if (string.IsNullOrEmpty(hardwareAlias))
 				{
 					// these choices have no chassis.  Don't give a hardware alias, we don't want
-					// the chassis details to be whatever the first di name we find.  Instead just leave off the chassis
-					_items.AddRange(dItemGroup.Select(a => ConstructDataItemAndCheckSelected(a, null)));
+					// the chassis details to be whatever the first device name we find.  Instead just leave off the chassis
+					_items.AddRange(choiceGroup.Select(a => ConstructDataItemAndCheckSelected(a, null)));
 				}
 				else
 				{
 					var chassisItem = new FilteredTreeViewDataItem<string>(hardwareAlias, null, null, false);
 					// Children of each chassis are sorted by raw choice string, not by the
 					// localized display text.
-					var orderedChoices = dItemGroup.OrderBy(c => c);
+					var orderedChoices = choiceGroup.OrderBy(c => c);
 					foreach (var choice in orderedChoices)
 					{
 						chassisItem.AddChild(ConstructDataItemAndCheckSelected(choice, hardwareAlias));
@@ -102,11 +102,10 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
 
 		private string FindChassisHardwareAlias(string choice)
 		{
-			string diName = RFSystemManagementUtilities.GetDeviceNameFromDeviceChoice(choice);
-			string chassisName;
+			string deviceName = RFSystemManagementUtilities.GetDeviceNameFromDeviceChoice(choice);
 			// The null check keeps a null key out of the dictionary lookup, which would throw;
 			// such choices fall under the empty key.
-			if (diName is not null && _chassisNamesByModuleName.TryGetValue(diName, out chassisName))
+			if (deviceName is not null && _chassisNamesByModuleName.TryGetValue(deviceName, out string chassisName))
 			{
 				return chassisName;
 			}
