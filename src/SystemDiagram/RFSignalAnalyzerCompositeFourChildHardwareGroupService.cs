@@ -20,12 +20,12 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // When a matching discovery entry exists, its internals are read in place of the
             // content's own, so discovered settings take precedence.
-            var listContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
-            var internals = InternalsHelper.GetInternalsIfDefined((listContent != null) ? listContent
+            var discoveryContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
+            var internals = InternalsHelper.GetInternalsIfDefined((discoveryContent != null) ? discoveryContent
                                                    : content);
             // The unique id string is shared with the two- and three-child analyzer services, so
             // all analyzer composites carry the same group id.
-            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), "RFSingalAnalyzerCustomUniqueId");
+            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), RFConstants.RFSignalAnalyzerUniqueId);
             var loIconPath = IconPathProvider.GetIconPath(content, "NIPXI5650", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
             var digitizerIconPath = IconPathProvider.GetIconPath(content, "NIPXI5122", "http://www.ni.com/Scope.SystemDesign.plugin/SystemModel");
             var rfConditionerIconPath = IconPathProvider.GetIconPath(content, "NIPXIe5693", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");

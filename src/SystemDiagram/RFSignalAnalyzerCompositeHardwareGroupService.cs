@@ -17,14 +17,13 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // Reads facets and model from the matching discovered device when there is one,
             // otherwise from the content itself.
-            var parent = content;
             var discoveredDevice =
-                 DiagramDiscoveryUtilities.GetMatchingDiscoveryContentOrSelf(parent);
+                 DiagramDiscoveryUtilities.GetMatchingDiscoveryContentOrSelf(content);
             var modelOfContent = InternalsHelper.GetInternalsIfDefined(discoveredDevice);
             // A composite with no facet flags set yields a group holding only its model name.
             var facets = discoveredDevice.GetValue(RFSymbols.CompositeFacets);
             // The group is named from the model name; the unique id string is used as it stands.
-            var hardwareGroup = new SystemHardwareCustomGroup(modelOfContent.GetValueOrProvidedSymbolDefault(Symbols.ModelName), "RFSingalAnalyzerCustomUniqueId");
+            var hardwareGroup = new SystemHardwareCustomGroup(modelOfContent.GetValueOrProvidedSymbolDefault(Symbols.ModelName), RFConstants.RFSignalAnalyzerUniqueId);
 
             // Entries are added in flag-check order: digitizer, LO, RF conditioner, IF
             // conditioner. Reordering these blocks changes the order shown.

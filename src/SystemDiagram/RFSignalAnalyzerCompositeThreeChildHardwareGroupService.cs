@@ -20,11 +20,11 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // A matching discovery entry, when found, supplies the internals in place of the
             // content itself.
-            var listContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
-            var internals = InternalsHelper.GetInternalsIfDefined((listContent != null) ? listContent
+            var discoveryContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
+            var internals = InternalsHelper.GetInternalsIfDefined((discoveryContent != null) ? discoveryContent
                                                    : content);
             // Uses the same unique id as the other analyzer composite services.
-            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), "RFSingalAnalyzerCustomUniqueId");
+            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), RFConstants.RFSignalAnalyzerUniqueId);
             var loIconPath = IconPathProvider.GetIconPath(content, "NIPXI5650", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
             var digitizerIconPath = IconPathProvider.GetIconPath(content, "NIPXI5122", "http://www.ni.com/Scope.SystemDesign.plugin/SystemModel");
             // The RF conditioner icon here comes from a different model name than in the

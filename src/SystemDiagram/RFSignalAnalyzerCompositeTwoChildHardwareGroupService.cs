@@ -20,10 +20,10 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // Internals come from the matching discovery entry if one exists, otherwise from the
             // content.
-            var listContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
-            var internals = InternalsHelper.GetInternalsIfDefined((listContent != null) ? listContent
+            var discoveryContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
+            var internals = InternalsHelper.GetInternalsIfDefined((discoveryContent != null) ? discoveryContent
                                                    : content);
-            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), "RFSingalAnalyzerCustomUniqueId");
+            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), RFConstants.RFSignalAnalyzerUniqueId);
             // The LO icon is looked up under a different namespace here than in the other analyzer
             // services.
             var loIconPath = IconPathProvider.GetIconPath(content, "NIPXI5650", "http://www.ni.com/RFSG.SystemDesign.plugin/SystemModel");

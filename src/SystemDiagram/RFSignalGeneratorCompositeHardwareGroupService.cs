@@ -15,12 +15,11 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
     {
         public override SystemHardwareCustomGroup GetCustomGroup(ISystemModelContent content)
         {
-            var parent = content;
             var discoveredDevice =
-                 DiagramDiscoveryUtilities.GetMatchingDiscoveryContentOrSelf(parent);
+                 DiagramDiscoveryUtilities.GetMatchingDiscoveryContentOrSelf(content);
             var modelOfContent = InternalsHelper.GetInternalsIfDefined(discoveredDevice);
             var facets = discoveredDevice.GetValue(RFSymbols.CompositeFacets);
-            var hardwareGroup = new SystemHardwareCustomGroup(modelOfContent.GetValueOrProvidedSymbolDefault(Symbols.ModelName), "RFSignalGeneratorCustomUniqueId");
+            var hardwareGroup = new SystemHardwareCustomGroup(modelOfContent.GetValueOrProvidedSymbolDefault(Symbols.ModelName), RFConstants.RFSignalGeneratorUniqueId);
 
             // Checks run in this order, so entries appear as AWG, LO, then amplitude extender.
             if (facets.HasFlag(CompositeFacets.ArbitraryWaveformGenerator))

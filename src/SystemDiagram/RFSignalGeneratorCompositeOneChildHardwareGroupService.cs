@@ -20,12 +20,12 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // A matching discovery entry, when present, is used to read the internals instead of
             // the content.
-            var listContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
-            var internals = InternalsHelper.GetInternalsIfDefined((listContent != null) ? listContent
+            var discoveryContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
+            var internals = InternalsHelper.GetInternalsIfDefined((discoveryContent != null) ? discoveryContent
                                                    : content);
 
             // This unique id is shared with the two-child generator service.
-            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), "RFSignalGeneratorCustomUniqueId");
+            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), RFConstants.RFSignalGeneratorUniqueId);
             var customChildIconPath = IconPathProvider.GetIconPath(content, "NIPXIe5696", "http://www.ni.com/ni.RF.SystemDesign/SystemModel");
 
             // Unlike the other services, this name is localized with false as the second argument.

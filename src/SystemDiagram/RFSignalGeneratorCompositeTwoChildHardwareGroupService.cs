@@ -19,11 +19,11 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // Internals are read from the matching discovery entry when one exists, else from the
             // content.
-            var listContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
-            var internals = InternalsHelper.GetInternalsIfDefined((listContent != null) ? listContent
+            var discoveryContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
+            var internals = InternalsHelper.GetInternalsIfDefined((discoveryContent != null) ? discoveryContent
                                                    : content);
             // Uses the same unique id as the one-child generator service.
-            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), "RFSignalGeneratorCustomUniqueId");
+            var group = new SystemHardwareCustomGroup(internals.GetValueOrProvidedSymbolDefault<string>(Symbols.ModelName), RFConstants.RFSignalGeneratorUniqueId);
             var awgIconPath = IconPathProvider.GetIconPath(content, "NIPXIe5450", "http://www.ni.com/Fgen.SystemDesign.plugin/SystemModel");
             var loIconPath = IconPathProvider.GetIconPath(content, "NIPXI5650", "http://www.ni.com/RF.SystemDesign.plugin/SystemModel");
 

@@ -19,16 +19,16 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             // model is never read from null here.
             var discoveredDevice = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
             var model = InternalsHelper.GetInternalsIfDefined(discoveredDevice ?? content);
-            var hardwareGroup = new SystemHardwareCustomGroup(model.GetValueOrProvidedSymbolDefault(Symbols.ModelName), "RFCustomUniqueId");
+            var hardwareGroup = new SystemHardwareCustomGroup(model.GetValueOrProvidedSymbolDefault(Symbols.ModelName), RFConstants.SystemHardwareCustomGroupId);
             //Icon path
-            var renderingIconAndPath = RFDiagramUtilities.GetIconPath(content);
+            var iconPath = RFDiagramUtilities.GetIconPath(content);
             //Set manually because it is assumed we have an RF In/Out LO if this plugin is implemented
-            var inLOResourceName = RFUtilities.LocalizeNonDeviceChoice((model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFInLO)));
-            var outLOResourceName = RFUtilities.LocalizeNonDeviceChoice((model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFOutLO)));
+            var inLOResourceName = RFUtilities.LocalizeNonDeviceChoice(model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFInLO));
+            var outLOResourceName = RFUtilities.LocalizeNonDeviceChoice(model.GetValueOrProvidedSymbolDefault(RFSymbols.AssociatedRFOutLO));
 
             // Both LO entries share the transceiver's own icon rather than a separate LO icon.
-            hardwareGroup.AddContent(inLOResourceName, renderingIconAndPath);
-            hardwareGroup.AddContent(outLOResourceName, renderingIconAndPath);
+            hardwareGroup.AddContent(inLOResourceName, iconPath);
+            hardwareGroup.AddContent(outLOResourceName, iconPath);
             return hardwareGroup;
         }
     }

@@ -18,7 +18,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
             // itself, so internals come from the discovered hardware when present.
             var matchingDiscoveryContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(content);
             var internalsModel = (matchingDiscoveryContent ?? content).GetInternalsIfDefined();
-            var group = new SystemHardwareCustomGroup(internalsModel.GetValueOrProvidedSymbolDefault(Symbols.ModelName), "RFCustomUniqueId");
+            var group = new SystemHardwareCustomGroup(internalsModel.GetValueOrProvidedSymbolDefault(Symbols.ModelName), RFConstants.SystemHardwareCustomGroupId);
             var iconPath = RFUtilities.GetIconPath(content);
 
             // Input is added before output, so the group always lists them in that order.
