@@ -23,7 +23,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             // Reads the matching discovery content when one exists, since the configuration state
             // is kept there; falls back to the process itself.
-            ISystemModelContent discoContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent((ISystemModelContent)process) ?? process;
+            ISystemModelContent discoContent = DiagramDiscoveryUtilities.FindMatchingDiscoveryContent(process) ?? process;
 
             if (InternalsHelper.GetInternalsIfDefined(discoContent).GetValueOrProvidedSymbolDefault<uint>(RFSymbols.CompositeConfigurationState) != 0)
             {

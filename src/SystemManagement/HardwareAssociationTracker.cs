@@ -22,17 +22,15 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
             string deviceName = RFSystemManagementUtilities.GetDeviceNameFromDeviceChoice(deviceChoice);
 
             //Remove associations
-            string oldChildAssociation;
             // Any child previously recorded for this slot is cleared first, so setting an empty
             // choice simply removes the association.
-            if (_childrenByFullAssociation.TryGetValue(fullAssociationValue, out oldChildAssociation))
+            if (_childrenByFullAssociation.TryGetValue(fullAssociationValue, out string oldChildAssociation))
             {
                 // Remove old parent/child mapping.
                 // If we've already replaced this child with another parent in a different call, we want to leave it alone.
-                DiscoveryAddress currentParent;
                 // The reverse entry is dropped only when it still points at this exact parent
                 // instance. If another slot has claimed the child since, that newer claim is kept.
-                if (_parentsByChild.TryGetValue(oldChildAssociation, out currentParent) && ReferenceEquals(currentParent, parentAddress))
+                if (_parentsByChild.TryGetValue(oldChildAssociation, out DiscoveryAddress currentParent) && ReferenceEquals(currentParent, parentAddress))
                     _parentsByChild.Remove(oldChildAssociation);
                 _childrenByFullAssociation.Remove(fullAssociationValue);
             }

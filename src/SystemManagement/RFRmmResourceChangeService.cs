@@ -46,10 +46,9 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
             // The loop moves i back to the first digit of the trailing run of digits, so "RMM12"
             // gives i = 3.
             for (i = name.Length; i > 0 && char.IsDigit(name[i - 1]); i--) ;
-            int val;
             // A name with no trailing digits, or with digits too large for an int, gives 0. For
             // example, "RMM12" gives 12 and "RMM" gives 0.
-            return (i < name.Length && int.TryParse(name.AsSpan(i), out val)) ? val : 0;
+            return (i < name.Length && int.TryParse(name.AsSpan(i), out int number)) ? number : 0;
         }
     }
 }
