@@ -141,19 +141,19 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         /// </summary>
         static string GetAnalyzerPanelExecutablePath(ISystemModelContent content, ICompositionHost host)
         {
-            var isrPathInstrStudio = ResolveExecutablePath(host, InstrumentStudioKey, string.Empty);
-            var isrPathRFmx = ResolveExecutablePath(host, RFmxKey, string.Empty);
+            var instrumentStudioPath = ResolveExecutablePath(host, InstrumentStudioKey, string.Empty);
+            var rfmxPath = ResolveExecutablePath(host, RFmxKey, string.Empty);
 
             // The RFmx path must be empty here, so an installed RFmx panel takes precedence over
             // the shared panel.
-            if (content.CheckValueIsTrue(RFSymbols.IsInstrumentStudioSupported) && !string.IsNullOrEmpty(isrPathInstrStudio) && string.IsNullOrEmpty(isrPathRFmx))
+            if (content.CheckValueIsTrue(RFSymbols.IsInstrumentStudioSupported) && !string.IsNullOrEmpty(instrumentStudioPath) && string.IsNullOrEmpty(rfmxPath))
             {
-                return isrPathInstrStudio;
+                return instrumentStudioPath;
             }
 
-            if (content.CheckValueIsTrue(RFSymbols.IsRFmxSfpSupported) && !string.IsNullOrEmpty(isrPathRFmx))
+            if (content.CheckValueIsTrue(RFSymbols.IsRFmxSfpSupported) && !string.IsNullOrEmpty(rfmxPath))
             {
-                return isrPathRFmx;
+                return rfmxPath;
             }
 
             return ResolveExecutablePath(host, @"SOFTWARE\National Instruments\NI-RFSA\SFP", @"NI-RFSA Soft Front Panel.exe");
@@ -223,10 +223,10 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
         {
             if (content.IsKind<RFSignalGeneratorPxiModuleDAQmxKind>() || content.IsKind<RFSignalGeneratorCompositePxiModuleAtomicKind>() || IsVstKind(content))
             {
-                var isrPathInstrStudio = ResolveExecutablePath(host, InstrumentStudioKey, string.Empty);
-                if (content.CheckValueIsTrue(RFSymbols.IsInstrumentStudioSupported) && !string.IsNullOrEmpty(isrPathInstrStudio))
+                var instrumentStudioPath = ResolveExecutablePath(host, InstrumentStudioKey, string.Empty);
+                if (content.CheckValueIsTrue(RFSymbols.IsInstrumentStudioSupported) && !string.IsNullOrEmpty(instrumentStudioPath))
                 {
-                    return isrPathInstrStudio;
+                    return instrumentStudioPath;
                 }
 
                 return ResolveExecutablePath(host, @"SOFTWARE\National Instruments\NI-RFSG SFP\CurrentVersion",

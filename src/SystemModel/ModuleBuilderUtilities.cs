@@ -12,7 +12,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
     /// </summary>
     internal static class ModuleBuilderUtilities
     {
-        #region Public Methodss
+        #region Public Methods
 
         /// <summary>
         /// Builds the PXI(e) Module.
