@@ -156,7 +156,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
                 return rfmxPath;
             }
 
-            return ResolveExecutablePath(host, @"SOFTWARE\National Instruments\NI-RFSA\SFP", @"NI-RFSA Soft Front Panel.exe");
+            return ResolveExecutablePath(host, RFCommands.RFSAKey, RFCommands.RFSAExecutablePath);
         }
 
         static void OnLaunchAnalyzerPanel(ICommandParameter parameter, IEnumerable<IViewModel> selection, ICompositionHost host, DocumentEditSite site)
@@ -229,8 +229,8 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
                     return instrumentStudioPath;
                 }
 
-                return ResolveExecutablePath(host, @"SOFTWARE\National Instruments\NI-RFSG SFP\CurrentVersion",
-                    @"NI-RFSG Soft Front Panel.exe");
+                return ResolveExecutablePath(host, RFCommands.RFSGKey,
+                    RFCommands.RFSGExecutablePath);
             }
 
             if (content.IsKind<RFSignalGeneratorPxiModuleMustBeChildKind>())
