@@ -16,8 +16,8 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
     [Export(typeof(IDiscoveryCreationService<ISystemApiBackEnd>))]
     [ExportMetadata("SupportedTags", new string[]
     {
-        "ni-rfsa",
-        "ni-rfsg"
+        RFSystemApiConstants.RFSignalAnalyzerExpertName,
+        RFSystemApiConstants.RFSignalGeneratorExpertName
     })]
     internal sealed class RFCompositeCreationSuppressionService : IDiscoveryCreationService<ISystemApiBackEnd>, IWeightedService
     {
@@ -30,8 +30,8 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
         {
             get
             {
-                yield return "ni-rfsa";
-                yield return "ni-rfsg";
+                yield return RFSystemApiConstants.RFSignalAnalyzerExpertName;
+                yield return RFSystemApiConstants.RFSignalGeneratorExpertName;
             }
         }
 
