@@ -13,7 +13,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
     /// error-detector and alias services.
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [ProcessServiceBuilder("http://www.ni.com/NIRF.SystemDesigner/SystemModel")]
+    [ProcessServiceBuilder(RFSystemModelNamespaceSchema.ParsableNamespaceName)]
     public class RFHardwareDriverServiceBuilder : IProcessServiceBuilder
     {
         public void Build(IProcessServiceBuilderHelper helper)

@@ -12,7 +12,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
     /// Registers services for the given kind.
     /// </summary>
     // Kind = NIRF.SystemDesigner/SystemModel
-    [ProcessServiceBuilder("http://www.ni.com/NIRF.SystemDesigner/SystemModel")]
+    [ProcessServiceBuilder(RFSystemModelNamespaceSchema.ParsableNamespaceName)]
     [PartCreationPolicy(CreationPolicy.Shared)]
     public class RFSignalAnalyzerHardwareDriverDetailsServiceBuilder : IProcessServiceBuilder
     {

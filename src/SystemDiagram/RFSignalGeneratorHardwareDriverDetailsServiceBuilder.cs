@@ -13,7 +13,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemDiagram
     /// to.
     /// </summary>
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [ProcessServiceBuilder("http://www.ni.com/NIRF.SystemDesigner/SystemModel")]
+    [ProcessServiceBuilder(RFSystemModelNamespaceSchema.ParsableNamespaceName)]
     public class RFSignalGeneratorHardwareDriverDetailsServiceBuilder : IProcessServiceBuilder
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemManagement
 	/// Shared creation means MEF builds a single instance of this builder.
 	/// </summary>
 	[PartCreationPolicy(CreationPolicy.Shared)]
-	[ProcessServiceBuilder("http://www.ni.com/NIRF.SystemDesigner/SystemModel")]
+	[ProcessServiceBuilder(RFSystemModelNamespaceSchema.ParsableNamespaceName)]
 	internal sealed class RFSystemManagementProcessServiceBuilder : IProcessServiceBuilder
 	{
 		/// <summary>

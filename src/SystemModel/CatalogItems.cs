@@ -26,7 +26,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe3623", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe3623", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -68,7 +68,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5633", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5633", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -103,7 +103,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5644", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5644", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -131,7 +131,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5645", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5645", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -157,7 +157,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5646", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5646", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -186,7 +186,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5820", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5820", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -217,7 +217,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5840", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5840", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -251,7 +251,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5841", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5841", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -283,7 +283,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5842", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5842", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.
@@ -316,7 +316,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// SourceModel name for catalog item type.
         /// </summary>
-        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5860", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly System.Xml.Linq.XName Name = System.Xml.Linq.XName.Get("NIPXIe5860", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <summary>
         /// Builder for catalog item.

@@ -26,7 +26,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get(LocalName, "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get(LocalName, RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -59,7 +59,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get(LocalName, "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get(LocalName, RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -87,7 +87,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get(LocalName, "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get(LocalName, RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -142,7 +142,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5601", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5601", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -174,7 +174,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5603", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5603", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -204,7 +204,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5605", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5605", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -234,7 +234,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5606", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5606", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -264,7 +264,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5624", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5624", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -292,7 +292,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5693", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5693", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -318,7 +318,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5694", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5694", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -343,7 +343,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5698", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5698", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)
@@ -371,7 +371,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The XML name of the element.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5611", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5611", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc/>
         public void Build(ICatalogItemBuilder builder)

@@ -18,7 +18,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// An <see cref="XName"/> for the item.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe5655", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe5655", RFSystemModelNamespaceSchema.ParsableNamespaceName);
 
         /// <inheritdoc />
         public void Build(ICatalogItemBuilder builder)

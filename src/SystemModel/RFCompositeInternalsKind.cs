@@ -12,7 +12,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFDeviceModule", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly KindName Name = KindName.Get("RF.RFDeviceModule", RFSystemModelNamespaceSchema.ParsableNamespaceName);
     }
 
     /// <summary>
@@ -25,7 +25,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name. 
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFPxiModuleCompositeInternals", "http://www.ni.com/NIRF.SystemDesigner/SystemModel"); 
+        public static readonly KindName Name = KindName.Get("RF.RFPxiModuleCompositeInternals", RFSystemModelNamespaceSchema.ParsableNamespaceName); 
     }
 
     /// <summary>
@@ -37,7 +37,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFSignalGeneratorCompositeOneChildPxiModuleAtomic", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly KindName Name = KindName.Get("RF.RFSignalGeneratorCompositeOneChildPxiModuleAtomic", RFSystemModelNamespaceSchema.ParsableNamespaceName);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFSignalGeneratorCompositeTwoChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly KindName Name = KindName.Get("RF.RFSignalGeneratorCompositeTwoChildPxiModuleDAQmx", RFSystemModelNamespaceSchema.ParsableNamespaceName);
     }
 
     /// <summary>
@@ -61,7 +61,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeTwoChildPxiModuleDAQmx", RFSystemModelNamespaceSchema.ParsableNamespaceName);
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeThreeChildPxiModuleDAQmx", RFSystemModelNamespaceSchema.ParsableNamespaceName);
     }
 
     /// <summary>
@@ -85,6 +85,6 @@ namespace NationalInstruments.RF.SystemDesign.SystemModel
         /// <summary>
         /// The kind's name
         /// </summary>
-        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeFourChildPxiModuleDAQmx", "http://www.ni.com/NIRF.SystemDesigner/SystemModel");
+        public static readonly KindName Name = KindName.Get("RF.RFSignalAnalyzerCompositeFourChildPxiModuleDAQmx", RFSystemModelNamespaceSchema.ParsableNamespaceName);
     }
 }
